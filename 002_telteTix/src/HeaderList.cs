@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using System.ComponentModel;
 using System.Drawing.Design;
-using helper;
+using static telteTix.helper;
 
 namespace telteTix
 {

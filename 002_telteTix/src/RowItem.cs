@@ -5,7 +5,7 @@ namespace telteTix
 {
 	using System.ComponentModel;
 	using System.Drawing;
-	using helper;
+	using static telteTix.helper;
 	using System.Windows.Forms;
 	using System.Drawing.Design;
 
