@@ -10,6 +10,7 @@ namespace telteTix {
     /// One cell of a row. Sort order, hit testing and drawing all depend on the column's
     /// HeaderItem, so a cell needs both _Owner and _CellHeader set before most members can be used.
     /// </summary>
+    [TypeConverter(typeof(CellItemConverter))]
     public class CellItem : IComparable {
         #region propreties designer
         [Browsable(true)]

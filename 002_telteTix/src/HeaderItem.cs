@@ -9,7 +9,7 @@ using System.Drawing.Design;
 using System.Globalization;
 
 namespace telteTix {
-    [TypeConverter("HeaderItemConverter")]
+    [TypeConverter(typeof(HeaderItemConverter))]
     [DesignTimeVisible(true)]
     public class HeaderItem {
 

@@ -17,6 +17,7 @@ namespace telteTix
 	/// Container for Rows in a TableList. Defines single row items.
 	/// </summary>
 	/// <seealso cref="telteTix.TreeListView"/>
+	[TypeConverter(typeof(RowItemConverter))]
 	public class RowItem : IComparable
 	{
 		#region FIELDS, EVENTS, PROPERTIES

@@ -860,7 +860,7 @@ namespace telteTix
                 rowItem.ConvertControlToRow(x, y,
                                             out mxrow, out myrow);
                 List<HeaderItem> columns = fOwner.GetVisibleHeaderList;
-                CellItem cellItem = rowItem.GetCellAt(x, columns);
+                CellItem cellItem = rowItem.GetCellAt(mxrow, columns);
                 if (cellItem != null)
                 {
                     // The click point is turned from control coordinates into row coordinates and
@@ -1043,7 +1043,7 @@ namespace telteTix
             RowItem result = new RowItem(this);
             result.VisibleEvent += new EventHandler<helper.ChangedRowEventArgs>(this.RowVisibleHandler);
             result.SelectedEvent += new EventHandler<helper.ChangedRowEventArgs>(this.RowSelectedHandler);
-            result.RedrawEvent += new EventHandler<helper.ChangedRowEventArgs>(RedrawRowEvent);
+            result.RedrawEvent += new EventHandler<helper.ChangedRowEventArgs>(this.RowRedrawHandler);
 
             base.Add(result);
 
@@ -1061,7 +1061,7 @@ namespace telteTix
         {
             aItem.VisibleEvent += new EventHandler<helper.ChangedRowEventArgs>(this.RowVisibleHandler);
             aItem.SelectedEvent += new EventHandler<helper.ChangedRowEventArgs>(this.RowSelectedHandler);
-            aItem.RedrawEvent += new EventHandler<helper.ChangedRowEventArgs>(RedrawRowEvent);
+            aItem.RedrawEvent += new EventHandler<helper.ChangedRowEventArgs>(this.RowRedrawHandler);
 
             base.Add(aItem);
             aItem.fIndex = -1;
