@@ -191,8 +191,8 @@ namespace AmazonWatchlist
 						File.Move(destFile, destFile + "~backup");
 					}
 					File.Copy (sourcefile, destFile);
-					db4oHelper.OpenDatabase (Properties.Settings.Default.dbStore, Properties.Settings.Default.dbPath,
-					                         Properties.Settings.Default.filename, "AmazonWatchList");
+					fOwnerForm.SetDatabase (db4oHelper.OpenDatabase (Properties.Settings.Default.dbStore, Properties.Settings.Default.dbPath,
+					                         Properties.Settings.Default.filename, "AmazonWatchList"));
 				}
 				else
 				{
@@ -200,8 +200,8 @@ namespace AmazonWatchlist
 					Properties.Settings.Default.dbPath  = newPath;
 					Properties.Settings.Default.dbStore = newStore;
 					fOwnerForm.CloseDatabase();
-					db4oHelper.OpenDatabase (Properties.Settings.Default.dbStore, Properties.Settings.Default.dbPath,
-					                         Properties.Settings.Default.filename, "AmazonWatchList");
+					fOwnerForm.SetDatabase (db4oHelper.OpenDatabase (Properties.Settings.Default.dbStore, Properties.Settings.Default.dbPath,
+					                         Properties.Settings.Default.filename, "AmazonWatchList"));
 				}
 			}
 			else
@@ -352,7 +352,7 @@ namespace AmazonWatchlist
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show (this, fResources.GetString ("updateError") + Environment.NewLine + ex.Message, fResources.GetString ("error"),
+				MessageBox.Show (this, fResources.GetString ("updateError") + Environment.NewLine + ex.Message, fResources.GetString ("Error"),
 				                 MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}

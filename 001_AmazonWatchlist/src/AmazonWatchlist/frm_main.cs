@@ -33,6 +33,17 @@ namespace AmazonWatchlist
             Properties.Settings.Default.Save();
         }
 
+        /// <summary>
+        /// Takes the database that the options dialog opened at the new place and refills both
+        /// lists from it.
+        /// </summary>
+        public void SetDatabase(IObjectContainer aDataBase)
+        {
+            fDataBase = aDataBase;
+            CreateCategories();
+            ReloadList();
+        }
+
         private void frm_main_Load(object sender, EventArgs e)
         {
             // Datenbank öffnen
@@ -343,7 +354,7 @@ namespace AmazonWatchlist
             {
                 // das selektierte Element löschen
                 WatchItem3 wItem = ((WatchItem3)(selItems[0].Tag));
-                if (MessageBox.Show(fResources.GetString("delEntry"), fResources.GetString("Confirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(String.Format(fResources.GetString("delEntry"), wItem.Titel), fResources.GetString("Confirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // The row is removed from the list before the item is deleted from the
                     // database.
@@ -528,7 +539,7 @@ namespace AmazonWatchlist
                 lv.ReSort();
                 lv.EndUpdate();
 
-                lbl_count.Text = lv.Rows.Count.ToString() + " " + fResources.GetString("vItems");
+                lbl_count.Text = String.Format(fResources.GetString("vItems"), lv.Rows.Count);
                 HourGlass.Enabled = false;
             }
         }

@@ -66,9 +66,11 @@ namespace csSharedSources.AmazonWebService3
 
    
         /// <summary>
-        /// Builds a client for the chosen store's SOAP endpoint. Transport security means the
-        /// endpoint must be HTTPS. The endpoint behavior added here signs each request with the
-        /// access key and secret.
+        /// Builds a client for the chosen store's SOAP endpoint. When the environment variable
+        /// AMAZONWATCHLIST_SERVICE_URL is set, its address replaces the fixed one, with {0} standing
+        /// for the store (de, uk, us), e.g. http://127.0.0.1:8089/{0}/onca/soap. An http:// address
+        /// gets no security; otherwise Transport security means the endpoint must be HTTPS. The
+        /// endpoint behavior added here signs each request with the access key and secret.
         /// </summary>
         private static AWSECommerceServicePortTypeClient GetWebReference(local Local)
         {
@@ -84,7 +86,9 @@ namespace csSharedSources.AmazonWebService3
                 default: Link = @"https://webservices.amazon.com/onca/soap?Service=AWSECommerceService"; break;
             }
  
-            binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
+            String serviceUrl = Environment.GetEnvironmentVariable("AMAZONWATCHLIST_SERVICE_URL");
+            if (!String.IsNullOrEmpty(serviceUrl)) Link = String.Format(serviceUrl, Local);
+            binding = new BasicHttpBinding(Link.StartsWith("http://") ? BasicHttpSecurityMode.None : BasicHttpSecurityMode.Transport);
             // Both size limits are raised to the maximum because Medium, Offers and Reviews
             // responses can exceed the default quotas.
             binding.MaxReceivedMessageSize = int.MaxValue;
