@@ -34,8 +34,6 @@ namespace ProductService
                 XElement envelope = XElement.Load(ctx.Request.InputStream);
                 XElement reply = Answer(envelope, ctx.Request.Url.Segments[1].TrimEnd('/'), secret, XElement.Load(catalogue));
                 byte[] bytes = Encoding.UTF8.GetBytes(new XElement(Soap + "Envelope", new XElement(Soap + "Body", reply)).ToString(SaveOptions.DisableFormatting));
-                // Mono's client, called from a window's thread, hangs on a kept-alive connection: close each one.
-                ctx.Response.KeepAlive = false;
                 ctx.Response.ContentType = "text/xml; charset=utf-8";
                 ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 ctx.Response.Close();

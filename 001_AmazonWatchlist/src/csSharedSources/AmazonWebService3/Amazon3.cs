@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.Threading;
 using csSharedSources.AmazonWebService3;
 
 namespace csSharedSources.AmazonWebService3
@@ -98,6 +99,23 @@ namespace csSharedSources.AmazonWebService3
             client.ChannelFactory.Endpoint.Behaviors.Add(new AmazonSigningEndpointBehavior(Amazon3.AccessKeyId, Amazon3.SecretKey));
             return client;
         }
+        /// <summary>
+        /// Runs a service call without the caller's SynchronizationContext. Under Mono the client,
+        /// called from a window's thread, otherwise can wait for its own reply until the timeout.
+        /// </summary>
+        private static T Call<T>(Func<T> call)
+        {
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
         #region searches
 
 
@@ -129,7 +147,7 @@ namespace csSharedSources.AmazonWebService3
                 Request.Condition = Condition.New;
                 Request.ResponseGroup = new string[] { "Medium", "Offers","Reviews" };
                 Lookup.Request = new ItemLookupRequest[] { Request };
-                ItemLookupResponse Response = client.ItemLookup(Lookup);
+                ItemLookupResponse Response = Call(() => client.ItemLookup(Lookup));
 
                 if (Response == null)
                 {
@@ -172,7 +190,7 @@ namespace csSharedSources.AmazonWebService3
             ItemSearch.Request = new ItemSearchRequest[] { Request };
            try
            {
-               ItemSearchResponse Response = client.ItemSearch(ItemSearch);
+               ItemSearchResponse Response = Call(() => client.ItemSearch(ItemSearch));
                if (Response == null)
                {
                    throw new Exception("no response");
