@@ -264,6 +264,18 @@ namespace AmazonWatchlist.Tests
         }
 
         [Theory]
+        [InlineData("http://www.amazon.de/Some-Name/dp/B000000001/ref=sr_1_1?ie=UTF8", "B000000001")]
+        [InlineData("http://www.amazon.de/gp/product/B000000001?tag=x", "B000000001")]
+        [InlineData("http://www.amazon.de/dp/B000000001", "B000000001")]
+        [InlineData("http://www.amazon.de/dp/b000000001", "")]
+        [InlineData("http://www.amazon.de/dp/B0000000012", "")]
+        [InlineData("https://www.amazon.de/dp/B000000001", "")]
+        public void ProductCodeFromLink(string url, string asin)
+        {
+            Assert.Equal(asin, typeof(frm_Entry).GetMethod("GetAsinFromUrl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { url }));
+        }
+
+        [Theory]
         [InlineData(Amazon3.local.de, "http://www.amazon.de/gp/product/B000000001?tag=YOUR_ASSOCIATE_TAG_DE")]
         [InlineData(Amazon3.local.uk, "http://www.amazon.co.uk/gp/product/B000000001?tag=YOUR_ASSOCIATE_TAG_UK")]
         [InlineData(Amazon3.local.us, "http://www.amazon.com/gp/product/B000000001?tag=YOUR_ASSOCIATE_TAG_US")]
