@@ -123,6 +123,64 @@ namespace AmazonWatchlist.Tests
         }
 
         [Fact]
+        public void CloseKeepsStoreFilterAndColumnLayoutForTheNextStart()
+        {
+            // Two starts of AmazonWatchlist.exe itself, which read the program's own exe.config; user.config and database go below dir.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
+            try
+            {
+                string layout = (string)RunProgram(ChangeStoreAndLayout).GetData("layout");
+                AppDomain second = RunProgram(ReadStoreAndLayout);
+                Assert.Equal(1, second.GetData("local"));
+                Assert.Equal(layout, second.GetData("layout"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            }
+        }
+
+        /// <summary>Runs the program's Main in an AppDomain of its own; the step acts on its main window, which then closes.</summary>
+        static AppDomain RunProgram(CrossAppDomainDelegate step)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            AppDomain domain = AppDomain.CreateDomain("AmazonWatchlist", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "AmazonWatchlist.exe.config") });
+            System.Threading.Thread program = new System.Threading.Thread(() =>
+            {
+                domain.DoCallBack(step);
+                domain.ExecuteAssembly(Path.Combine(bin, "AmazonWatchlist.exe"));
+            });
+            program.SetApartmentState(System.Threading.ApartmentState.STA);
+            program.Start();
+            Assert.True(program.Join(30000));
+            return domain;
+        }
+
+        static void OnMainWindow(Action<frm_main> act)
+        {
+            Ui.When<frm_Optionen>(o =>
+            {
+                o.Close();
+                Ui.When<frm_main>(main => { act(main); main.Close(); });
+            });
+        }
+
+        static void ChangeStoreAndLayout() => OnMainWindow(main =>
+        {
+            Ui.Get<ToolStripComboBox>(main, "cb_local").SelectedIndex = 1;
+            telteTix.TreeListView lv = Ui.Get<telteTix.TreeListView>(main, "lv");
+            lv.Headers[2].Visible = false;
+            lv.Headers[1].Width = 123;
+            AppDomain.CurrentDomain.SetData("layout", lv.HeaderConfig);
+        });
+
+        static void ReadStoreAndLayout() => OnMainWindow(main =>
+        {
+            AppDomain.CurrentDomain.SetData("local", Ui.Get<ToolStripComboBox>(main, "cb_local").SelectedIndex);
+            AppDomain.CurrentDomain.SetData("layout", Ui.Get<telteTix.TreeListView>(main, "lv").HeaderConfig);
+        });
+
+        [Fact]
         public void EditChangesRowAndDatabase()
         {
             Start();
