@@ -32,13 +32,17 @@ namespace telteTix {
                 if (fCaption != value) {
                     fCaption = value;
 
-                    // The sort keys are re-parsed only while the cell is attached to a row. A cell
-                    // that gets its text before _Owner is set keeps its old fNumber or fDateTime.
+                    // The caption is re-minimized only while the cell is attached to a row. The
+                    // sort keys need only the column header, so a cell gets them before _Owner too.
                     if (fOwner != null) {
                         // Re-minimizing must happen here because Draw rebuilds fCaptionMinized
                         // only when it is empty. Without this call the old shortened text would
                         // keep being shown.
-                        this.RemakeCaption(fOwner.fOwner.fOwner.CreateGraphics());
+                        using (Graphics g = fOwner.fOwner.fOwner.CreateGraphics()) {
+                            this.RemakeCaption(g);
+                        }
+                    }
+                    if (fHeaderItem != null) {
                         // This refreshes the cached sort key that CompareTo reads for this
                         // datatype. Text columns need no key because they compare fCaption
                         // directly.
@@ -73,10 +77,12 @@ namespace telteTix {
             set {
                 if (fImageIndex1 != value) {
                     fImageIndex1 = value;
-                    // The caption width includes the image slots, so changing an index can add or
-                    // remove a slot's width. This call walks the owner chain, so the cell must
-                    // already belong to a row.
-                    this.RecalcCaptionWidth(this.fOwner.fOwner.fOwner.CreateGraphics());
+                    // The caption width and the text width include the image slots, so changing an
+                    // index can add or remove a slot's width and the caption is made anew. This call
+                    // walks the owner chain, so the cell must already belong to a row.
+                    using (Graphics g = this.fOwner.fOwner.fOwner.CreateGraphics()) {
+                        this.RemakeCaption(g);
+                    }
                     this.FireChangeEvent();
                 }
             }
@@ -92,7 +98,9 @@ namespace telteTix {
             set {
                 if (fImageIndex2 != value) {
                     fImageIndex2 = value;
-                    this.RecalcCaptionWidth(this.fOwner.fOwner.fOwner.CreateGraphics());
+                    using (Graphics g = this.fOwner.fOwner.fOwner.CreateGraphics()) {
+                        this.RemakeCaption(g);
+                    }
                     this.FireChangeEvent();
                 }
             }
@@ -639,7 +647,7 @@ namespace telteTix {
                 // When empty images are shown, an unset index still reserves the slot width
                 // without drawing anything, so captions stay aligned down the column.
                 if (this.fHeaderItem.fShowEmptyImages || this.fImageIndex1 >= 0) {
-                    if (this.fImageIndex1 >= 0) {
+                    if (this.fImageIndex1 >= 0 && this.fImageIndex1 < this.fOwner.fOwner.fOwner.fImagesExternal1.Images.Count) {
                         int anImgY = Math.Max(0, (this.fOwner.fOwner.RowHeight - this.fOwner.fOwner.fOwner.fImagesExternal1.ImageSize.Height) / 2);
                         g.DrawImage(this.fOwner.fOwner.fOwner.fImagesExternal1.Images[this.fImageIndex1],
                             x, y + anImgY);
@@ -652,7 +660,7 @@ namespace telteTix {
             // Image2                
             if (this.fOwner.fOwner.fOwner.fImagesExternal2 != null) {
                 if (this.fHeaderItem.fShowEmptyImages || this.fImageIndex2 >= 0) {
-                    if (this.fImageIndex2 >= 0) {
+                    if (this.fImageIndex2 >= 0 && this.fImageIndex2 < this.fOwner.fOwner.fOwner.fImagesExternal2.Images.Count) {
                         int anImgY = Math.Max(0, (this.fOwner.fOwner.RowHeight - this.fOwner.fOwner.fOwner.fImagesExternal2.ImageSize.Height) / 2);
                         g.DrawImage(this.fOwner.fOwner.fOwner.fImagesExternal2.Images[this.fImageIndex2],
                             x, y + anImgY);

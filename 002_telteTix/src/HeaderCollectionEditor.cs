@@ -74,6 +74,7 @@ namespace telteTix
 				}
 
 				HeaderItem lObj1 = (HeaderItem)base.CreateInstance(aItemType);
+				lObj1.Name = lName;
 				// Sort order goes one past the highest existing fSort, so a new header sorts last;
 				// with no headers lMaxSort stays -1 and the first header gets 0.
 				lObj1.fSort = lMaxSort + 1;

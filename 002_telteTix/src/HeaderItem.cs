@@ -332,6 +332,9 @@ namespace telteTix {
             set {
                 if (value != fImageIndex) {
                     fImageIndex = value;
+                    // An image takes its width from the caption area, so the fitted caption is
+                    // made anew.
+                    fCaptionMinized = "";
                     FireHeadImgEvent();
                 }
             }
@@ -572,8 +575,9 @@ namespace telteTix {
             fName = aName;
             fOwner = aOwner;
             fSort = aOwner.Count;
-            fCaptionShort = "header " + fSort.ToString(CultureInfo.CurrentCulture);
-            fCaptionLong = "Headeritem " + fSort.ToString(CultureInfo.CurrentCulture);
+            // Through the setters, so the caption widths that autosizing reads are measured.
+            CaptionShort = "header " + fSort.ToString(CultureInfo.CurrentCulture);
+            CaptionLong = "Headeritem " + fSort.ToString(CultureInfo.CurrentCulture);
             fMinWidth = MinHeaderWidth;
             fMaxWidth = 0;
             fAllowUserClick = true;

@@ -366,7 +366,8 @@ namespace telteTix
       fColSortList = new List<helper.ColumnSort>();
       RecalcOffsetTop();
       // Measured once here; a later change in display settings does not update the checkbox size.
-      fCheckBoxSize = CheckBoxRenderer.GetGlyphSize(aOwner.CreateGraphics(), CheckBoxState.CheckedNormal);
+      using (Graphics g = aOwner.CreateGraphics())
+        fCheckBoxSize = CheckBoxRenderer.GetGlyphSize(g, CheckBoxState.CheckedNormal);
 
     }
 
@@ -1165,7 +1166,8 @@ namespace telteTix
       {
         SizeF sz = new SizeF();
 
-        sz = fOwner.CreateGraphics().MeasureString("Mgj09", HeaderFont);
+        using (Graphics g = fOwner.CreateGraphics())
+          sz = g.MeasureString("Mgj09", HeaderFont);
         // Centres the text: (fHeaderHeight minus text height) halved. Example: height 19 with text
         // 13 gives 3. This bypasses the HeaderOffsetTop setter and its minimum of 2, so the result
         // may be below 2 or negative.

@@ -287,12 +287,12 @@ namespace telteTix
 							else
 								lX = lHeader.fLeft - xOffset;
 
-							// Trims the right side at x + width. If the result is zero or less,
-							// the cell is skipped, but the outer loop still goes on to later
-							// headers.
-							if (lX + lWidth > x + width)
+							// Trims the right side at the row's right edge, lOrigX + width. If the
+							// result is zero or less, the cell is skipped, but the outer loop still
+							// goes on to later headers.
+							if (lX + lWidth > lOrigX + width)
 							{
-								lWidth -= lX + lWidth - (x + width);
+								lWidth -= lX + lWidth - (lOrigX + width);
 							}
 							if (lWidth <= 0)
 								break;

@@ -82,7 +82,10 @@ namespace telteTix
                 if (fRowFont != value)
                 {
                     fRowFont = value;
-                    helper.CalcTxtWidthDots(fOwner.CreateGraphics(), fRowFont);
+                    using (Graphics g = fOwner.CreateGraphics())
+                    {
+                        helper.CalcTxtWidthDots(g, fRowFont);
+                    }
                     FireRedrawListEvent();
                 }
             }
@@ -103,7 +106,8 @@ namespace telteTix
 
         /// <summary>
         /// Turning multiselect off keeps the first selected row in list order as the single
-        /// selection and clears the rest. Turning it on keeps every flag as it is.
+        /// selection and clears the rest; the anchor goes when no row is selected. Turning it on
+        /// keeps every flag as it is.
         /// </summary>
         public bool Multiselect
         {
@@ -115,6 +119,7 @@ namespace telteTix
                     fMultiselect = value;
                     if (!fMultiselect)
                     {
+                        fSelectedItem = null;
                         bool first = true;
                         foreach (RowItem rowItem in this)
                         {
@@ -356,6 +361,7 @@ namespace telteTix
                 if (fBackColorEven != value)
                 {
                     fBackColorEven = value;
+                    fBackColorEvenBrush.Dispose();
                     fBackColorEvenBrush = new SolidBrush(fBackColorEven);
                     FireRedrawListEvent();
                 }
@@ -370,6 +376,7 @@ namespace telteTix
                 if (fBackColorOdd != value)
                 {
                     fBackColorOdd = value;
+                    fBackColorOddBrush.Dispose();
                     fBackColorOddBrush = new SolidBrush(fBackColorOdd);
                     FireRedrawListEvent();
                 }
@@ -384,6 +391,7 @@ namespace telteTix
                 if (fBackColorSelect != value)
                 {
                     fBackColorSelect = value;
+                    fBackColorSelectBrush.Dispose();
                     fBackColorSelectBrush = new SolidBrush(fBackColorSelect);
                     FireRedrawListEvent();
                 }
@@ -398,6 +406,7 @@ namespace telteTix
                 if (fBackColorHideSelect != value)
                 {
                     fBackColorHideSelect = value;
+                    fBackColorHideSelectBrush.Dispose();
                     fBackColorHideSelectBrush = new SolidBrush(fBackColorHideSelect);
                     FireRedrawListEvent();
                 }
@@ -412,6 +421,7 @@ namespace telteTix
                 if (fBackColorNoRows != value)
                 {
                     fBackColorNoRows = value;
+                    fBackColorNoRowsBrush.Dispose();
                     fBackColorNoRowsBrush = new SolidBrush(fBackColorNoRows);
                     FireRedrawListEvent();
                 }
@@ -429,7 +439,9 @@ namespace telteTix
                 if (fTextColor != value)
                 {
                     fTextColor = value;
+                    fTextColorBrush.Dispose();
                     fTextColorBrush = new SolidBrush(fTextColor);
+                    fTextColorPen.Dispose();
                     fTextColorPen = new Pen(fTextColor);
                     FireRedrawListEvent();
                 }
@@ -444,6 +456,7 @@ namespace telteTix
                 if (fTextColorSelect != value)
                 {
                     fTextColorSelect = value;
+                    fTextColorSelectBrush.Dispose();
                     fTextColorSelectBrush = new SolidBrush(fTextColorSelect);
                     FireRedrawListEvent();
                 }
@@ -458,6 +471,7 @@ namespace telteTix
                 if (fTextColorHideSelect != value)
                 {
                     fTextColorHideSelect = value;
+                    fTextColorHideSelectBrush.Dispose();
                     fTextColorHideSelectBrush = new SolidBrush(fTextColorHideSelect);
                     FireRedrawListEvent();
                 }
@@ -472,6 +486,7 @@ namespace telteTix
                 if (fGridLineColor != value)
                 {
                     fGridLineColor = value;
+                    fGridLineColorPen.Dispose();
                     fGridLineColorPen = new Pen(fGridLineColor);
                     FireRedrawListEvent();
                 }
@@ -819,8 +834,9 @@ namespace telteTix
 
         /// <summary>
         /// Every row is cleared, including hidden ones, inside BeginUpdate/EndUpdate so the owner
-        /// repaints once. fSelectedItem is left as it is; callers that need a new anchor set it
-        /// afterwards. The result is true only if some row changed.
+        /// repaints once. In multiselect mode fSelectedItem, the anchor, is left as it is; callers
+        /// that need a new anchor set it afterwards. In single-select mode it is the selection and
+        /// is cleared too. The result is true only if some row changed.
         /// </summary>
         internal bool DeselectAll(bool fireEvent)
         {
@@ -835,6 +851,10 @@ namespace telteTix
                 }
             }
             fOwner.EndUpdate();
+            if (!fMultiselect)
+            {
+                fSelectedItem = null;
+            }
 
             if (cleared)
             {
@@ -885,11 +905,11 @@ namespace telteTix
 
             if (fMultiselect && fOwner.fShiftDown)
             {
-                // Shift-click with an anchor selects every row whose list position lies between
-                // the anchor and the clicked row, both ends included and hidden rows counted. All
-                // other rows are deselected. The anchor stays put and only focus moves, so the
-                // next shift-click still measures from the same row.
-                if (fSelectedItem != null)
+                // Shift-click on a row with an anchor selects every row whose list position lies
+                // between the anchor and the clicked row, both ends included and hidden rows
+                // counted. All other rows are deselected. The anchor stays put and only focus
+                // moves, so the next shift-click still measures from the same row.
+                if ((fSelectedItem != null) && (rowItem != null))
                 {
                     int nrow = 0;
                     if (rowItem.Index > fSelectedItem.Index)
@@ -1005,7 +1025,7 @@ namespace telteTix
         /// </summary>
         internal bool FocusNextRow(int column, string startingWith)
         {
-            int index = 0;
+            int index = -1;
             if (fFocusedItem != null)
             {
                 index = fFocusedItem.Index;
@@ -1025,13 +1045,16 @@ namespace telteTix
         }
 
         /// <summary>
-        /// The visible count is reset together with the rows, or the top-index clamp would use a
-        /// stale count.
+        /// The visible count, the selection, the focus and the top index are reset together with
+        /// the rows, or they would still name rows that are gone.
         /// </summary>
         public new void Clear()
         {
             base.Clear();
             fVisibleCount = 0;
+            fSelectedItem = null;
+            fFocusedItem = null;
+            TopIndex = 0;
         }
 
         /// <summary>
@@ -1089,7 +1112,10 @@ namespace telteTix
                 ResetIndex(aItem.Index + 1);
                 DeleteEvent(this, new helper.ChangedRowEventArgs(aItem));
             }
-            fVisibleCount--;
+            if (aItem.Visible)
+            {
+                fVisibleCount--;
+            }
             base.Remove(aItem);
         }
 
@@ -1178,7 +1204,8 @@ namespace telteTix
         }
 
         /// <summary>
-        /// This skips hidden rows going back. On the first row it returns that row.
+        /// This skips hidden rows going back. On the first row, or when every row before it is
+        /// hidden, it returns that row.
         /// </summary>
         public RowItem GetPrevVisible(RowItem rItem)
         {
@@ -1191,7 +1218,7 @@ namespace telteTix
                 }
                 while ((index >= 0) && !this[index].Visible);
             }
-            return this[index];
+            return (index >= 0) ? this[index] : rItem;
         }
 
         public RowItem GetNextVisible(RowItem rItem)
@@ -1205,7 +1232,7 @@ namespace telteTix
                 }
                 while ((index < Count) && !this[index].Visible);
             }
-            return this[index];
+            return (index < Count) ? this[index] : rItem;
         }
 
         /// <summary>

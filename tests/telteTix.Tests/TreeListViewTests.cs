@@ -169,6 +169,14 @@ namespace telteTix.Tests
         lv.ClickAt(60, TestList.RowY(2));
         Assert.Equal(1, doubles);
         Assert.Equal("2", sel());
+
+        lv.Rows.Clear();
+        AddRows(lv, "0", "1", "2", "3", "4");
+        lv.WithKey(Keys.Shift, () => lv.ClickAt(50, TestList.RowY(3)));
+        Assert.Equal("3", sel());
+        lv.Multiselect = false;
+        lv.Rows.SelectNone();
+        Assert.Null(lv.Rows.SelectedItem);
       }
     }
 
@@ -200,6 +208,19 @@ namespace telteTix.Tests
         Assert.Equal((lv.Rows.MaxFullVisibleRows - 1).ToString(), sel());
         lv.Key(Keys.A | Keys.Control);
         Assert.Equal(30, lv.Rows.SelectedItemList.Count);
+
+        lv.Rows[0].Visible = false;
+        lv.Rows[29].Visible = false;
+        lv.Key(Keys.Home);
+        lv.Key(Keys.Up);
+        Assert.Equal("1", sel());
+        lv.Key(Keys.End);
+        lv.Key(Keys.Down);
+        Assert.Equal("28", sel());
+        lv.Rows.Remove(lv.Rows[0]);
+        Assert.Equal(28, lv.Rows.VisibleCount);
+        lv.Rows.Clear();
+        Assert.Equal(0, lv.Rows.TopIndex);
       }
     }
 
@@ -285,6 +306,7 @@ namespace telteTix.Tests
         AddRows(lv, "|one|1", "|two|2", "|three|3");
         lv.Rows[0].Cells[0].Checked = CheckState.Checked;
         lv.Rows[0].Cells[1].ImageIndex1 = 0;
+        lv.Rows[1].Cells[1].ImageIndex1 = 5;
         lv.Rows[2].Selected = true;
         lv.Headers[2].SortDirection = HeaderItem.HeaderSort.Ascending;
 
@@ -305,6 +327,30 @@ namespace telteTix.Tests
             boxDiffers |= !same(bmp.GetPixel(x, top0 + y), bmp.GetPixel(x, top1 + y));
         Assert.True(boxDiffers);
         Assert.False(same(bmp.GetPixel(8, top1 + 8), Color.WhiteSmoke));
+      }
+    }
+
+    [Fact]
+    public void Paint_HeaderImageSetAfterTheFirstPaint_FitsTheCaptionAsWhenSetBefore()
+    {
+      TestList late, early;
+      using (NewForm(out late, 200, 100, "Caption:60", "B:60"))
+      using (NewForm(out early, 200, 100, "Caption:60", "B:60"))
+      using (ImageList images = new ImageList())
+      using (Bitmap a = new Bitmap(200, 100))
+      using (Bitmap b = new Bitmap(200, 100))
+      {
+        images.Images.Add(new Bitmap(16, 16));
+        late.Headers.HeaderImages = images;
+        early.Headers.HeaderImages = images;
+        late.DrawToBitmap(a, new Rectangle(0, 0, 200, 100));
+        late.Headers[0].ImageIndex = 0;
+        early.Headers[0].ImageIndex = 0;
+        late.DrawToBitmap(a, new Rectangle(0, 0, 200, 100));
+        early.DrawToBitmap(b, new Rectangle(0, 0, 200, 100));
+        for (int x = 0; x < 120; x++)
+          for (int y = 0; y < TestList.HeaderH; y++)
+            Assert.Equal(b.GetPixel(x, y).ToArgb(), a.GetPixel(x, y).ToArgb());
       }
     }
 
@@ -358,6 +404,15 @@ namespace telteTix.Tests
         lv.Up(50, 8);
         Assert.Equal("C,A,B", Names(lv));
         Assert.Equal("z", lv.Rows[0].GetCellAt(50).Text);
+
+        HeaderItem byName = new HeaderItem("D", lv.Headers);
+        HeaderItem bySetter = new HeaderItem();
+        bySetter._Owner = lv.Headers;
+        bySetter.CaptionLong = byName.CaptionLong;
+        lv.Headers.AddRange(new[] { byName, bySetter });
+        byName.ResizeColumn(HeaderList.HeaderResizeMode.HeaderLong);
+        bySetter.ResizeColumn(HeaderList.HeaderResizeMode.HeaderLong);
+        Assert.Equal(bySetter.Width, byName.Width);
       }
     }
 
@@ -365,9 +420,9 @@ namespace telteTix.Tests
     public void DesignTime_HeadersAndRowsUseTheirCollectionEditors_ItemsSerializeByConstructor()
     {
       TestList lv;
-      using (NewForm(out lv, 400, 200, "A:100"))
+      using (NewForm(out lv, 400, 200, "A:100", "N:60:N"))
       {
-        AddRows(lv, "a");
+        AddRows(lv, "a|");
         PropertyDescriptorCollection props = TypeDescriptor.GetProperties(lv);
         Assert.Equal("HeaderCollectionEditor", props["Headers"].GetEditor(typeof(UITypeEditor)).GetType().Name);
         Assert.Equal("RowCollectionEditor", props["Rows"].GetEditor(typeof(UITypeEditor)).GetType().Name);
@@ -377,6 +432,22 @@ namespace telteTix.Tests
           Assert.True(tc.CanConvertTo(typeof(InstanceDescriptor)), item.GetType().Name);
           Assert.Empty(((InstanceDescriptor)tc.ConvertTo(item, typeof(InstanceDescriptor))).Arguments);
         }
+
+        foreach (string n in new[] { "10", "9", "100" })
+        {
+          RowItem row = new RowItem();
+          CellItem a = new CellItem(), num = new CellItem();
+          a._CellHeader = lv.Headers[0];
+          num._CellHeader = lv.Headers[1];
+          num.Text = n;
+          a._Owner = row;
+          num._Owner = row;
+          row.Cells.AddRange(new[] { a, num });
+          row._Owner = lv.Rows;
+          lv.Rows.Add(row);
+        }
+        lv.Headers[1].SortDirection = HeaderItem.HeaderSort.Ascending;
+        Assert.Equal(",9,10,100", Col(lv, 1));
       }
     }
   }
