@@ -75,6 +75,35 @@ namespace AmazonWatchlist.Tests
         }
 
         [Fact]
+        public void DatabaseThatCannotBeOpenedEndsTheStartAndKeepsTheSavedLayout()
+        {
+            Start();
+            List.Headers[0].Width = 201;
+            form.Close();
+            string layout = Properties.Settings.Default.frm_main_lv_header;
+            Directory.CreateDirectory(Path.Combine(dir, "blocked", "AmazonWatchList.db"));
+            Properties.Settings.Default.dbPath = Path.Combine(dir, "blocked");
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => error = e.Exception;
+            Application.ThreadException += onError;
+            try
+            {
+                Ui.Answer(DialogResult.OK);
+                form = new frm_main();
+                form.Show();
+                DateTime end = DateTime.Now.AddSeconds(20);
+                while (!form.IsDisposed && DateTime.Now < end) Application.DoEvents();
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+            }
+            Assert.Null(error);
+            Assert.True(form.IsDisposed);
+            Assert.Equal(layout, Properties.Settings.Default.frm_main_lv_header);
+        }
+
+        [Fact]
         public void CategoryStoreAndColourFiltersChooseTheListedItems()
         {
             Start();
@@ -133,6 +162,7 @@ namespace AmazonWatchlist.Tests
                 AppDomain second = RunProgram(ReadStoreAndLayout);
                 Assert.Equal(1, second.GetData("local"));
                 Assert.Equal(layout, second.GetData("layout"));
+                Assert.False((bool)second.GetData("red"));
             }
             finally
             {
@@ -168,6 +198,7 @@ namespace AmazonWatchlist.Tests
         static void ChangeStoreAndLayout() => OnMainWindow(main =>
         {
             Ui.Get<ToolStripComboBox>(main, "cb_local").SelectedIndex = 1;
+            Ui.Click(main, "mnu_red_Click");
             telteTix.TreeListView lv = Ui.Get<telteTix.TreeListView>(main, "lv");
             lv.Headers[2].Visible = false;
             lv.Headers[1].Width = 123;
@@ -177,6 +208,7 @@ namespace AmazonWatchlist.Tests
         static void ReadStoreAndLayout() => OnMainWindow(main =>
         {
             AppDomain.CurrentDomain.SetData("local", Ui.Get<ToolStripComboBox>(main, "cb_local").SelectedIndex);
+            AppDomain.CurrentDomain.SetData("red", Ui.Get<ToolStripMenuItem>(main, "mnu_red").Checked);
             AppDomain.CurrentDomain.SetData("layout", Ui.Get<telteTix.TreeListView>(main, "lv").HeaderConfig);
         });
 
@@ -243,9 +275,15 @@ namespace AmazonWatchlist.Tests
             Start();
             Store("Exported", "Toys", Amazon3.local.de, 12.5f);
             Db.Store(new Category("Own", "Eigene", "Own group", "OwnIndex", true));
-            string xml = Path.Combine(dir, "export.xml");
+            string xml = Path.Combine(dir, "export.xml"), broken = Path.Combine(dir, "broken.xml");
+            File.WriteAllText(broken, "<AmazonWatchList><Categories>");
             Ui.When<frm_Optionen>(o =>
             {
+                Ui.Answer(DialogResult.Yes, () => { Ui.PickFile(Ui.Get<FileDialog>(o, "dlg_xmlOpen"), broken); Ui.Answer(DialogResult.OK); });
+                Ui.Click(o, "btn_import_Click");
+                Assert.Same(Db, Ui.Get<IObjectContainer>(o, "fDataBase"));
+                Db4oFactory.OpenFile(Path.Combine(dir, "new.db")).Close();
+
                 Ui.PickFile(Ui.Get<FileDialog>(o, "dlg_xmlSave"), xml);
                 Ui.Click(o, "btn_export_Click");
                 Ui.Answer(DialogResult.Yes);
@@ -327,7 +365,7 @@ namespace AmazonWatchlist.Tests
         [InlineData("http://www.amazon.de/dp/B000000001", "B000000001")]
         [InlineData("http://www.amazon.de/dp/b000000001", "")]
         [InlineData("http://www.amazon.de/dp/B0000000012", "")]
-        [InlineData("https://www.amazon.de/dp/B000000001", "")]
+        [InlineData("https://www.amazon.de/dp/B000000001", "B000000001")]
         public void ProductCodeFromLink(string url, string asin)
         {
             Assert.Equal(asin, typeof(frm_Entry).GetMethod("GetAsinFromUrl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { url }));

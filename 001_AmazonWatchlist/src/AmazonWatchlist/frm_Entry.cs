@@ -287,16 +287,16 @@ namespace AmazonWatchlist
 
         private static string GetAsinFromUrl(string url)
         {
-            if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
+            if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
             {
                 string asin = "";
-                //0=http://
+                //0=http:// or https://
                 //1=domain (ignore)
                 //2=/dp/xxxxxxnnnn (xx=char, nn=number)
                 //3=optional product name (ignore)
                 //4=done
                 int state = 1;
-                for (int i = 7; i < url.Length; i++)
+                for (int i = url.IndexOf("//", StringComparison.Ordinal) + 2; i < url.Length; i++)
                 {
                     switch (state)
                     {

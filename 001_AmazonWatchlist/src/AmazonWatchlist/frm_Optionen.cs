@@ -277,6 +277,7 @@ namespace AmazonWatchlist
 				if (dlg_xmlOpen.ShowDialog() == DialogResult.OK)
 				{
 					HourGlass.Enabled = true;
+					IObjectContainer ownerDataBase = fDataBase;
 					try
 					{
 						string newFilename = GetNewDbFilename();
@@ -285,7 +286,7 @@ namespace AmazonWatchlist
 						File.Delete (newFilename);
 
 						// fDataBase is now the new file, not the owner's database, until it is
-						// closed below.
+						// closed below, or in the catch when the import fails.
 						fDataBase = Db4oFactory.OpenFile (newFilename);
 
 						XmlDocument newXmlDoc = new XmlDocument();
@@ -324,6 +325,15 @@ namespace AmazonWatchlist
 						fDataBase = null;
 						// Closing runs FormClosing, which may still ask about a changed location.
 						this.Close();
+					}
+					catch (Exception ex)
+					{
+						if ((fDataBase != null) && (fDataBase != ownerDataBase))
+						{
+							fDataBase.Close();
+						}
+						fDataBase = ownerDataBase;
+						MessageBox.Show (this, ex.Message, fResources.GetString ("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 					finally
 					{

@@ -376,32 +376,32 @@ namespace AmazonWatchlist
             // 
             // mnu_red
             // 
-            this.mnu_red.Checked = global::AmazonWatchlist.Properties.Settings.Default.showRed;
             this.mnu_red.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.mnu_red.Checked = global::AmazonWatchlist.Properties.Settings.Default.showRed;
             resources.ApplyResources(this.mnu_red, "mnu_red");
             this.mnu_red.Name = "mnu_red";
             this.mnu_red.Click += new System.EventHandler(this.mnu_red_Click);
             // 
             // mnu_yellow
             // 
-            this.mnu_yellow.Checked = global::AmazonWatchlist.Properties.Settings.Default.showYellow;
             this.mnu_yellow.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.mnu_yellow.Checked = global::AmazonWatchlist.Properties.Settings.Default.showYellow;
             resources.ApplyResources(this.mnu_yellow, "mnu_yellow");
             this.mnu_yellow.Name = "mnu_yellow";
             this.mnu_yellow.Click += new System.EventHandler(this.mnu_yellow_Click);
             // 
             // mnu_yellowGreen
             // 
-            this.mnu_yellowGreen.Checked = global::AmazonWatchlist.Properties.Settings.Default.showYellowGreen;
             this.mnu_yellowGreen.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.mnu_yellowGreen.Checked = global::AmazonWatchlist.Properties.Settings.Default.showYellowGreen;
             resources.ApplyResources(this.mnu_yellowGreen, "mnu_yellowGreen");
             this.mnu_yellowGreen.Name = "mnu_yellowGreen";
             this.mnu_yellowGreen.Click += new System.EventHandler(this.mnu_yellowGreen_Click);
             // 
             // mnu_Green
             // 
-            this.mnu_Green.Checked = global::AmazonWatchlist.Properties.Settings.Default.showGreen;
             this.mnu_Green.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.mnu_Green.Checked = global::AmazonWatchlist.Properties.Settings.Default.showGreen;
             resources.ApplyResources(this.mnu_Green, "mnu_Green");
             this.mnu_Green.Name = "mnu_Green";
             this.mnu_Green.Click += new System.EventHandler(this.mnu_Green_Click);

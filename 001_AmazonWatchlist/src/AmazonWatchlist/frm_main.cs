@@ -54,6 +54,8 @@ namespace AmazonWatchlist
             catch (Exception Ex)
             {
                 MessageBox.Show(Ex.Message);
+                Close();
+                return;
             }
 
             // Status löschen
@@ -99,6 +101,11 @@ namespace AmazonWatchlist
 
         private void frm_main_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // Without a database Load stopped early, so the saved layout is kept as it is.
+            if (fDataBase == null)
+            {
+                return;
+            }
             HourGlass.Enabled = true;
             // CloseDatabase saves the settings before the layout values are copied, so a second
             // Save is needed to keep them.
@@ -142,6 +149,11 @@ namespace AmazonWatchlist
 
         private void frm_main_Shown(object sender, EventArgs e)
         {
+            // Shown can still follow a Load that closed the window for want of a database.
+            if (fDataBase == null)
+            {
+                return;
+            }
             canUpdate = true;
             SetLastUpdate();
             ReloadList();
@@ -742,24 +754,28 @@ namespace AmazonWatchlist
         private void mnu_red_Click(object sender, EventArgs e)
         {
             mnu_red.Checked = !mnu_red.Checked;
+            Properties.Settings.Default.showRed = mnu_red.Checked;
             ReloadList();
         }
 
         private void mnu_yellow_Click(object sender, EventArgs e)
         {
             mnu_yellow.Checked = !mnu_yellow.Checked;
+            Properties.Settings.Default.showYellow = mnu_yellow.Checked;
             ReloadList();
         }
 
         private void mnu_yellowGreen_Click(object sender, EventArgs e)
         {
             mnu_yellowGreen.Checked = !mnu_yellowGreen.Checked;
+            Properties.Settings.Default.showYellowGreen = mnu_yellowGreen.Checked;
             ReloadList();
         }
 
         private void mnu_Green_Click(object sender, EventArgs e)
         {
             mnu_Green.Checked = !mnu_Green.Checked;
+            Properties.Settings.Default.showGreen = mnu_Green.Checked;
             ReloadList();
         }
 
