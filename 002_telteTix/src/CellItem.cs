@@ -141,8 +141,7 @@ namespace telteTix {
                     }
                 }
 
-                TypeConverter.StandardValuesCollection aSVC = new TypeConverter.StandardValuesCollection(aList);
-                return aSVC;
+                return new TypeConverter.StandardValuesCollection(aList);
             }
 
             /// <summary>
@@ -258,8 +257,7 @@ namespace telteTix {
                     }
                 }
 
-                TypeConverter.StandardValuesCollection aSVC = new TypeConverter.StandardValuesCollection(aList);
-                return aSVC;
+                return new TypeConverter.StandardValuesCollection(aList);
             }
 
             public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) {

@@ -107,8 +107,7 @@ namespace telteTix
 
         protected override object CreateInstance(Type aItemType)
         {
-            object result = base.CreateInstance(aItemType);
-            return result;
+            return base.CreateInstance(aItemType);
         }
 
         /// <summary>

@@ -25,11 +25,11 @@ namespace telteTix
 		{
 			TreeListView lView = (TreeListView)aContext.Instance;
 			
-			object lObj = base.EditValue(aContext, aIsp, aValue);
+			object lNewValue = base.EditValue(aContext, aIsp, aValue);
 
 			lView.Headers.PrepareForDesign();
 			lView.Refresh();
-			return lObj;
+			return lNewValue;
 		}
 
 		protected override object CreateInstance(Type aItemType)
@@ -73,25 +73,24 @@ namespace telteTix
 					}
 				}
 
-				HeaderItem lObj1 = (HeaderItem)base.CreateInstance(aItemType);
-				lObj1.Name = lName;
+				HeaderItem lNewItem = (HeaderItem)base.CreateInstance(aItemType);
+				lNewItem.Name = lName;
 				// Sort order goes one past the highest existing fSort, so a new header sorts last;
 				// with no headers lMaxSort stays -1 and the first header gets 0.
-				lObj1.fSort = lMaxSort + 1;
-				lObj1.fOwner = lOwner;
+				lNewItem.fSort = lMaxSort + 1;
+				lNewItem.fOwner = lOwner;
 
 				if (lOwner != null)
 					lOwner.RemakeVisibleItems();
 
 				// This call is not guarded by the null check above, so a view with no header list
 				// throws here.
-				lOwner.FireAddItemEvent(lObj1);
-				return lObj1;
+				lOwner.FireAddItemEvent(lNewItem);
+				return lNewItem;
 			}
 			else
 			{
-				object lObj = base.CreateInstance(aItemType);
-				return lObj;
+				return base.CreateInstance(aItemType);
 			}
 		}
 

@@ -439,7 +439,7 @@ namespace telteTix {
             /// </summary>
             public override TypeConverter.StandardValuesCollection
                GetStandardValues(ITypeDescriptorContext context) {
-                List<int> L = new List<int>();
+                List<int> indexList = new List<int>();
                 if (context.Instance != null) {
                     ImageList imglist = null;
                     PropertyDescriptorCollection properties
@@ -447,22 +447,22 @@ namespace telteTix {
                     PropertyDescriptor property =
                         properties.Find("_Owner", false);
                     if (property != null) {
-                        object obj = property.GetValue(context.Instance);
+                        object owner = property.GetValue(context.Instance);
                         PropertyDescriptorCollection myprops
-                            = TypeDescriptor.GetProperties(obj);
+                            = TypeDescriptor.GetProperties(owner);
                         property = myprops.Find("HeaderImages", false);
                         if (property != null) {
-                            imglist = (ImageList)property.GetValue(obj);
+                            imglist = (ImageList)property.GetValue(owner);
                         }
                     }
                     if (imglist != null) {
                         for (int i = 0; i < imglist.Images.Count; i++) {
-                            L.Add(i);
+                            indexList.Add(i);
                         }
-                        L.Add(-1);
+                        indexList.Add(-1);
                     }
                 }
-                return new TypeConverter.StandardValuesCollection(L);
+                return new TypeConverter.StandardValuesCollection(indexList);
             }
 
             public override bool GetStandardValuesSupported(
@@ -488,11 +488,11 @@ namespace telteTix {
                     PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(pe.Context.Instance);
                     PropertyDescriptor property = properties.Find("_Owner", false);
                     if (property != null) {
-                        object obj = property.GetValue(pe.Context.Instance);
-                        PropertyDescriptorCollection myprops = TypeDescriptor.GetProperties(obj);
+                        object owner = property.GetValue(pe.Context.Instance);
+                        PropertyDescriptorCollection myprops = TypeDescriptor.GetProperties(owner);
                         property = myprops.Find("HeaderImages", false);
                         if (property != null) {
-                            imglist = (ImageList)property.GetValue(obj);
+                            imglist = (ImageList)property.GetValue(owner);
                         }
                     }
                     if ((imglist != null) && (imglist.Images.Count > imageIndex)) {

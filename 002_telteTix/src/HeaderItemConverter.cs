@@ -30,10 +30,10 @@ namespace telteTix
 		{
 			if (aDestinationType == typeof(InstanceDescriptor) && aValue is HeaderItem)
 			{
-				ConstructorInfo lConstX = typeof(HeaderItem).GetConstructor(new Type[] { });
+				ConstructorInfo lConstructor = typeof(HeaderItem).GetConstructor(new Type[] { });
 
-				if (lConstX != null)
-					return new InstanceDescriptor(lConstX, null, false);
+				if (lConstructor != null)
+					return new InstanceDescriptor(lConstructor, null, false);
 			}
 
 			return base.ConvertTo(aContext, aCulture, aValue, aDestinationType);

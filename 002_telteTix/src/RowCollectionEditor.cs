@@ -26,11 +26,11 @@ aIsp, object aValue) {
 				if (lv.Rows != null) {
 					// check for duplicate names
 					int c = 0;
-					bool lOk;
+					bool lTaken;
 					// Numbering starts at 1 and stops at the first free name, compared ignoring
 					// case: with RowItem1 and rowitem2 present, the new row gets RowItem3.
 					do {
-						lOk = false;
+						lTaken = false;
 						c++;
 						lItemName = "RowItem" + c.ToString(CultureInfo.InvariantCulture);
 						// find duplicate name
@@ -38,11 +38,11 @@ aIsp, object aValue) {
 							if (String.Compare(ri.Name, lItemName, StringComparison.OrdinalIgnoreCase) == 0) {
 								// A match means the name is taken, so the loop tries the next
 								// number.
-								lOk = true;
+								lTaken = true;
 								break;
 							}
 						}
-					} while (lOk);
+					} while (lTaken);
 				}
 				// create new row
 				RowItem row = (RowItem)base.CreateInstance(aItemType);
@@ -58,9 +58,8 @@ aIsp, object aValue) {
 				return row;
 			}
 			// execute other default methods
-			object o = base.CreateInstance(aItemType);
 			// Types other than RowItem get none of the owner, cell or count setup.
-			return o;
+			return base.CreateInstance(aItemType);
 		}
 	}
 }

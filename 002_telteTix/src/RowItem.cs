@@ -349,16 +349,16 @@ namespace telteTix
 		/// <exclude />
 		public CellItem GetCellAt(int x, List<HeaderItem> aVisibleHeaderList)
 		{
-			int i = 0;
+			int lSum = 0;
 
 			// Header widths are summed from 0, so x is relative to the first visible column, and a
 			// point exactly on a right edge counts as that column. Past the last column the result
 			// is null.
 			foreach (HeaderItem lHeader in aVisibleHeaderList)
 			{
-				i += lHeader.Width;
+				lSum += lHeader.Width;
 
-				if (x <= i)
+				if (x <= lSum)
 				{
 					return GetCellByHeader(lHeader);
 				}
@@ -486,8 +486,7 @@ namespace telteTix
 			{
 				if (fVisible && fOwner != null)
 				{
-					List<RowItem> lVis = fOwner.VisibleItemList;
-					return lVis.Contains(this);
+					return fOwner.VisibleItemList.Contains(this);
 				}
 				return false;
 			}

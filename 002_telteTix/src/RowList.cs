@@ -326,14 +326,14 @@ namespace telteTix
             get
             {
                 List<RowItem> result = new List<RowItem>();
-                int imin = 0;
+                int skipped = 0;
                 foreach (RowItem rowItem in this)
                 {
                     if (rowItem.Visible)
                     {
-                        if (imin < fTopIndex)
+                        if (skipped < fTopIndex)
                         {
-                            imin++;
+                            skipped++;
                             continue;
                         }
 

@@ -636,20 +636,20 @@ namespace telteTix
       base.OnKeyDown(e);
       fControlDown = e.Control;
       fShiftDown = e.Shift;
-      RowItem f = fRows.FocusedItem;
+      RowItem focused = fRows.FocusedItem;
       // After Rows.Clear() the focused row may no longer be in the list.
-      if ((f != null) && !fRows.Contains(f))
-        f = null;
+      if ((focused != null) && !fRows.Contains(focused))
+        focused = null;
       RowItem first = fRows.Find(delegate(RowItem r) { return r.Visible; });
-      RowItem n = null;
+      RowItem next = null;
       switch (e.KeyCode)
       {
-        case Keys.Up: n = f == null ? first : fRows.GetPrevVisible(f); break;
-        case Keys.Down: n = f == null ? first : fRows.GetNextVisible(f); break;
-        case Keys.PageUp: n = f == null ? first : fRows.GetPrevPageVisible(f); break;
-        case Keys.PageDown: n = f == null ? first : fRows.GetNextPageVisible(f); break;
-        case Keys.Home: n = first; break;
-        case Keys.End: n = fRows.FindLast(delegate(RowItem r) { return r.Visible; }); break;
+        case Keys.Up: next = focused == null ? first : fRows.GetPrevVisible(focused); break;
+        case Keys.Down: next = focused == null ? first : fRows.GetNextVisible(focused); break;
+        case Keys.PageUp: next = focused == null ? first : fRows.GetPrevPageVisible(focused); break;
+        case Keys.PageDown: next = focused == null ? first : fRows.GetNextPageVisible(focused); break;
+        case Keys.Home: next = first; break;
+        case Keys.End: next = fRows.FindLast(delegate(RowItem r) { return r.Visible; }); break;
         case Keys.A:
           if (e.Control && fRows.Multiselect)
           {
@@ -658,14 +658,14 @@ namespace telteTix
           }
           break;
       }
-      if ((n != null) && n.Visible)
+      if ((next != null) && next.Visible)
       {
         // Ctrl moves only the focus (multiselect); otherwise the focused row becomes the selection.
         if (fControlDown)
-          fRows.FocusedItem = n;
+          fRows.FocusedItem = next;
         else
-          fRows.SelectedItem = n;
-        n.MakeVisible();
+          fRows.SelectedItem = next;
+        next.MakeVisible();
         e.Handled = true;
       }
     }

@@ -240,12 +240,10 @@ namespace telteTix
         /// </summary>
         internal static DateTime String2Time(string txt)
         {
-            DateTime result;
             DateTime dtMin = DateTime.MinValue;
             // The text is prefixed with the minimum date so only the time part varies; a failed
             // parse also returns DateTime.MinValue, which cannot be told from midnight.
-            result = String2DateTime(dtMin.Date.ToShortDateString() + " " + txt);
-            return result;
+            return String2DateTime(dtMin.Date.ToShortDateString() + " " + txt);
         }
 
         #endregion
