@@ -155,7 +155,7 @@ namespace AmazonWatchlist {
 		/// range; returns true when the range changed or the price differs from the previous one.
 		/// </summary>
 		public bool UpdateFromSearch(csSharedSources.AmazonWebService3.AmazonItem3 aItem) {
-			bool First = false;
+			bool changed = false;
 
 			Titel = aItem.Title;
 			Review = (float)aItem.Rating;
@@ -178,18 +178,18 @@ namespace AmazonWatchlist {
 				if (MinPrice > CurrentPrice || MinPrice == 0) {
 					MinPrice = CurrentPrice;
 					MinDate = CurrentDate;
-					First = true;
+					changed = true;
 				}
 				if (MaxPrice < CurrentPrice || MaxPrice == 0) {
 					MaxPrice = CurrentPrice;
 					MaxDate = CurrentDate;
-					First = true;
+					changed = true;
 				}
 			}
 
-			if (CurrentPrice != PrevPrice) First = true;
+			if (CurrentPrice != PrevPrice) changed = true;
 
-			return First;
+			return changed;
 		}
 
 		public string myLimitString {

@@ -308,7 +308,7 @@ namespace AmazonWatchlist
                 // only the new row ends up selected after sorting.
                 fDataBase.Store(newItem);
                 // sortieren
-                DelesectAllItems();
+                DeselectAllItems();
                 lv.ReSort();
                 newLVItem.Selected = true;
                 newLVItem.MakeVisible();
@@ -413,10 +413,10 @@ namespace AmazonWatchlist
 
         private void deselectAllItemsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DelesectAllItems();
+            DeselectAllItems();
         }
 
-        private void DelesectAllItems()
+        private void DeselectAllItems()
         {
             foreach (telteTix.RowItem lItem in lv.Rows)
             {
@@ -493,10 +493,10 @@ namespace AmazonWatchlist
         {
             switch (ImageIndex)
             {
-                case 2: return mnu_red.Checked;
-                case 3: return mnu_yellow.Checked;
-                case 4: return mnu_yellowGreen.Checked;
-                case 5: return mnu_Green.Checked;
+                case WatchItem3.c_red: return mnu_red.Checked;
+                case WatchItem3.c_yellow: return mnu_yellow.Checked;
+                case WatchItem3.c_yellowgreen: return mnu_yellowGreen.Checked;
+                case WatchItem3.c_green: return mnu_Green.Checked;
                 default: return false;
             }
         }
@@ -701,15 +701,13 @@ namespace AmazonWatchlist
 
         private telteTix.RowItem GetListItemFromWatchItem(WatchItem3 wItem)
         {
-            telteTix.RowItem rItem;
             foreach (telteTix.RowItem lItem in lv.Rows)
             {
                 // Tag is typed object, so this is a reference comparison. Report entries must be
                 // the same instances that were stored in the row tags.
                 if (lItem.Tag == wItem)
                 {
-                    rItem = lItem;
-                    return rItem;
+                    return lItem;
                 }
             }
             return null;
@@ -727,12 +725,12 @@ namespace AmazonWatchlist
                     // Only the rows now in the list are collected, so "update all" covers the
                     // items that pass the current category, store and colour filters, not every
                     // item in the database.
-                    List<telteTix.RowItem> single = new List<telteTix.RowItem>();
+                    List<telteTix.RowItem> allRows = new List<telteTix.RowItem>();
                     foreach (telteTix.RowItem lItem in lv.Rows)
                     {
-                        single.Add(lItem);
+                        allRows.Add(lItem);
                     }
-                    UpdateItem(single, repList);
+                    UpdateItem(allRows, repList);
                     updated = true;
                 }
                 finally

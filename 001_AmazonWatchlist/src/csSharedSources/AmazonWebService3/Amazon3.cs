@@ -281,7 +281,7 @@ namespace csSharedSources.AmazonWebService3
                         {
                             // Rating stays -1 when there are no reviews, so callers can tell "no
                             // rating" apart from a rating of 0.
-                            Now.Rating = (decimal)Items.Item[j].CustomerReviews.AverageRating;
+                            Now.Rating = Items.Item[j].CustomerReviews.AverageRating;
                         }
                         else
                         {
