@@ -254,6 +254,22 @@ namespace AmazonWatchlist.Tests
         }
 
         [Fact]
+        public void ReportAfterAnUpdateShowsOnlyWhileTheOptionIsOn()
+        {
+            Start();
+            List<WatchItem3> changed = new List<WatchItem3> { Store("A", "Books", Amazon3.local.de, 5) };
+            int reports = 0;
+            Ui.When<frm_report>(r => { reports++; r.Close(); });
+            Properties.Settings.Default.showReport = false;
+            Ui.Call(form, "ShowReport", changed, true);
+            Assert.Equal(0, reports);
+
+            Properties.Settings.Default.showReport = true;
+            Ui.Call(form, "ShowReport", changed, true);
+            Assert.Equal(1, reports);
+        }
+
+        [Fact]
         public void SelectAllDeselectAllAndInvert()
         {
             Start();

@@ -632,10 +632,10 @@ namespace AmazonWatchlist
 
         private void ShowReport(List<WatchItem3> repList, bool updated)
         {
-            if (updated)
+            if (updated && Properties.Settings.Default.showReport)
             {
                 // A confirmed update with no changed items shows the "no report" message instead
-                // of the report dialog.
+                // of the report dialog; with the report option off, neither shows.
                 if (repList.Count > 0)
                 {
                     frm_report my_dlg = new frm_report();
